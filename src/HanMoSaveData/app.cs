@@ -1,0 +1,7 @@
+using System.Windows;
+namespace HanMoSaveData
+{
+    public partial class App : Application
+    {
+    }
+}
