@@ -46,6 +46,28 @@ namespace HanMoSaveDataEdit
         public int TechnologyOrder { get; set; }
         public string InitialHeir { get; set; }
     }
+    /// <summary>
+    /// Scenario city record; its position in the list is the city id.
+    /// </summary>
+    class StoryCity
+    {
+        public int Array { get; set; }
+        public int ID { get; set; }
+        public string Temp { get; set; }
+    }
+    /// <summary>
+    /// A general element of the save: the property names are its attribute names.
+    /// </summary>
+    class StoryGeneral
+    {
+        public int id { get; set; }
+        public int camp { get; set; }
+        public int city { get; set; }
+        public int loyalty { get; set; }
+        public int ability0 { get; set; }
+        public int ability1 { get; set; }
+        public int skill0 { get; set; }
+    }
     class CampItems
     {
         public int Array { get; set; }
