@@ -51,8 +51,6 @@ namespace HanMoSaveDataEdit
     /// </summary>
     class StoryCity
     {
-        public int Array { get; set; }
-        public int ID { get; set; }
         public string Temp { get; set; }
     }
     /// <summary>
