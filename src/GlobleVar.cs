@@ -11,7 +11,7 @@ namespace HanMoSaveDataEdit
         /// </summary>
         public static int jubenIndex = 0;
          //获取剧本起始年份
-        static int getMinYear()
+        public static int getMinYear()
         {
             // This also writes minYear as a side effect. Index 2 gives 195, index 3 gives 200, and
             // any other value gives 190.
@@ -25,8 +25,8 @@ namespace HanMoSaveDataEdit
         }
         public static int position = 1;
         /// <summary>
-        /// This runs once, during type initialization, while jubenIndex is still 0, so minYear
-        /// starts at 190. Setting jubenIndex later does not change it.
+        /// This runs during type initialization, while jubenIndex is still 0, so minYear starts at
+        /// 190. MainWindow.reWrite calls getMinYear again once it has set jubenIndex.
         /// </summary>
         public static int minYear = getMinYear();
         /// <summary>

@@ -49,6 +49,7 @@ namespace HanMoSaveDataEdit
                 else
                     GlobleVar.jubenIndex = 3;
             }
+            GlobleVar.getMinYear();
         }
 
         private void OpenData_Click(object sender, RoutedEventArgs e)
